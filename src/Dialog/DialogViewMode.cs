@@ -157,8 +157,8 @@ namespace MovieMaker.UICommon.Dialog
             {
                 return;
             }
-            // Every options-driven dialog is forced non-resizable, whatever AllowResize says.
-            dialogWindow.ResizeMode = ResizeMode.NoResize;
+            // The dialog can be resized only when the options allow it.
+            dialogWindow.ResizeMode = options.AllowResize ? ResizeMode.CanResize : ResizeMode.NoResize;
             dialogWindow.Title = options.DialogTitle ?? LanguageExtend._T("DialogViewMode_Default_Title");
             // Each case sets only some buttons, so states left by a previous case or the XAML
             // defaults persist for the rest.
