@@ -79,9 +79,15 @@ namespace MovieMaker.UICommon.Dialog
         {
             // Only a null result counts as cancelled; both OK and No count as deliberate answers.
             IsCancelled = !result.HasValue;
-            // Setting DialogResult closes a window shown with ShowDialog; the Close call that
-            // follows covers the non-modal case.
-            DialogResult = result;
+            // Setting DialogResult closes a window shown with ShowDialog; a window opened with Show
+            // throws on it, so that case is skipped and the Close call that follows closes it.
+            try
+            {
+                DialogResult = result;
+            }
+            catch (InvalidOperationException)
+            {
+            }
             Close();
         }
 
