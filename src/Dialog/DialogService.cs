@@ -51,9 +51,8 @@ namespace MovieMaker.UICommon.Dialog
             var ownerWindow = Application.Current.Windows.OfType<Window>().FirstOrDefault(t => t.IsActive) ??
                               Application.Current.MainWindow;
             Mouse.SetCursor(Cursors.Wait);
-            DialogViewMode dialogViewMode = new DialogViewMode();
-            dialogView = dialogViewMode;
-            return dialogViewMode.ShowView(ownerWindow, new MessageView(options.DialogMessage), options);
+            dialogView = new DialogViewMode();
+            return dialogView.ShowView(ownerWindow, new MessageView(options.DialogMessage), options);
         }
 
         public bool? ShowMessageDialog(Window owner, DialogOptions options)
